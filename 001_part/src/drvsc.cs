@@ -15,6 +15,7 @@ namespace drvsc
 		public void FScanner()
 		{
 			FileTable.Clear();
+			FileList.Clear();
 			DriveInfo[] drives = DriveInfo.GetDrives();			
 			foreach (DriveInfo Drive in drives)
 			{
