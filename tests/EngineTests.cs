@@ -47,6 +47,8 @@ namespace Security.Tests
 			File.WriteAllText(hidden,"hidden");
 			File.SetAttributes(hidden,File.GetAttributes(hidden)|FileAttributes.Hidden);
 			scan.ProcessDirectory(Drive);
+			// a reader without media, or a folder the scan may not read, is passed over
+			scan.ProcessDirectory(Drive+"no media");
 			Assert.Equal(new object[]{hidden},scan.FileList.ToArray());
 			Assert.Single(scan.FileTable.Rows);
 			Assert.Equal(new object[]{hidden,"Suspecious",""},scan.FileTable.Rows[0].ItemArray);

@@ -30,16 +30,20 @@ namespace drvsc
 		}
 		public void ProcessDirectory(string CurrentDir)
 		{
-			//process Files
-			foreach (string Files in Directory.GetFiles(CurrentDir))
+			try
 			{
-				ProcessFile(Files);
+				//process Files
+				foreach (string Files in Directory.GetFiles(CurrentDir))
+				{
+					ProcessFile(Files);
+				}
+				//process child Directories
+				foreach (string CurrentChildDir in Directory.GetDirectories(CurrentDir))
+				{
+					ProcessDirectory(CurrentChildDir);
+				}
 			}
-			//process child Directories
-			foreach (string CurrentChildDir in Directory.GetDirectories(CurrentDir))
-			{
-				ProcessDirectory(CurrentChildDir);
-			}
+			catch{}
 		}
 		    
 		public void ProcessFile(string input)

@@ -86,6 +86,7 @@ namespace USB_Protector {
         }
         public void AutorunFinder(string DriveName) {
             string Locator = (DriveName + "autorun.inf");
+            bool threat = false;
             if (File.Exists(Locator)) {
                 int counter = 0;
                 string line;
@@ -95,25 +96,31 @@ namespace USB_Protector {
                     if (line.Contains("open=")) {
                         autorun = line.Replace("open=", "");
                         Target = DriveName + autorun;
-                        TargetAction();
+                        threat = TargetAction();
                         break;
                     }
                     counter++;
                 }
                 file.Close();
             }
-            MessageBox.Show("Drive :" + DriveName + " No threat Detected in Primary scan");
+            if (!threat) {
+                MessageBox.Show("Drive :" + DriveName + " No threat Detected in Primary scan");
+            }
         }
-        private void TargetAction() {
+        private bool TargetAction() {
             if (analysis.VarifyTarget(Target) == true) {
                 listView1.ItemsSource = analysis.FileTable.DefaultView;
+                ButtonDelete.Visibility = System.Windows.Visibility.Hidden;
+                ButtonUnhide.Visibility = System.Windows.Visibility.Hidden;
                 int next = listView1.Items.Count;
                 MessageBox.Show("Threat Detected" + Target);
                 if (analysis.Kill(Target, next) == true) {
                     listView1.Items.Refresh();
                     MessageBox.Show("Threat Deleted");
                 }
+                return true;
             }
+            return false;
         }
 
         public void DeviceDetective() {
@@ -191,6 +198,15 @@ namespace USB_Protector {
                 Close();
             } finally {
                 Close();
+                MesageWind.Close();
+            }
+        }
+        protected override void OnClosed(EventArgs e) {
+            base.OnClosed(e);
+            try {
+                w.Stop();
+            } catch {
+            } finally {
                 MesageWind.Close();
             }
         }
