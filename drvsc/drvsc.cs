@@ -33,9 +33,9 @@ namespace drvsc
 			try
 			{
 				//process Files
-				foreach (string Files in Directory.GetFiles(CurrentDir))
+				foreach (string CurrentFile in Directory.GetFiles(CurrentDir))
 				{
-					ProcessFile(Files);
+					ProcessFile(CurrentFile);
 				}
 				//process child Directories
 				foreach (string CurrentChildDir in Directory.GetDirectories(CurrentDir))
@@ -54,8 +54,6 @@ namespace drvsc
 					FileTable.Rows.Add(new object[]{input,"Suspecious",""});
 					FileList.Add(input);
 				}
-				else
-				{}
 			}
 			catch{}
 
