@@ -21,7 +21,7 @@ namespace USB_Protector {
         private FileAnalysis analysis = new FileAnalysis();
         private AboutWindow MesageWind = new AboutWindow();
         private DriveScan scan = new DriveScan();
-        private ManagementEventWatcher w = null;
+        private ManagementEventWatcher watcher = null;
         private string autorun;
         private string Target;
 
@@ -51,20 +51,20 @@ namespace USB_Protector {
 
                 q.Condition = @"TargetInstance ISA 'Win32_USBControllerdevice'";
 
-                w = new ManagementEventWatcher(scope, q);
+                watcher = new ManagementEventWatcher(scope, q);
 
-                w.EventArrived += new EventArrivedEventHandler(USBInserted);
+                watcher.EventArrived += new EventArrivedEventHandler(USBInserted);
 
-                w.Start();
+                watcher.Start();
                
 
                 StatusSafe();
 
             } catch (Exception c) {
                 MessageBox.Show(c.Message);
-                if (w != null) {
+                if (watcher != null) {
                     StatusAlert();
-                    w.Stop();
+                    watcher.Stop();
                 }
             }
         }
@@ -125,9 +125,9 @@ namespace USB_Protector {
 
         public void DeviceDetective() {
             System.IO.DriveInfo[] Drives = System.IO.DriveInfo.GetDrives();
-            foreach (System.IO.DriveInfo Dviner in Drives) {
-                if (Dviner.DriveType == System.IO.DriveType.Removable) {
-                    string Dname = Dviner.Name.ToString();
+            foreach (System.IO.DriveInfo Drive in Drives) {
+                if (Drive.DriveType == System.IO.DriveType.Removable) {
+                    string Dname = Drive.Name.ToString();
                     AutorunFinder(Dname);
                 }
             }
@@ -152,17 +152,17 @@ namespace USB_Protector {
             int rowIndex = listView1.SelectedIndex;
             string readSelection;
             readSelection = scan.FileList[rowIndex].ToString();
-            FileInfo folder = new FileInfo(readSelection);
+            FileInfo file = new FileInfo(readSelection);
             if ((File.GetAttributes(readSelection) & FileAttributes.System) == FileAttributes.System) {
-                folder.Attributes = folder.Attributes & ~FileAttributes.System;
+                file.Attributes = file.Attributes & ~FileAttributes.System;
             }
             else {
                 if ((File.GetAttributes(readSelection) & FileAttributes.System) == FileAttributes.System) {
-                    folder.Attributes = folder.Attributes & ~FileAttributes.Hidden;
+                    file.Attributes = file.Attributes & ~FileAttributes.Hidden;
 
                 }
             }
-            folder.Attributes = folder.Attributes & ~FileAttributes.Hidden;
+            file.Attributes = file.Attributes & ~FileAttributes.Hidden;
             scan.FileList.RemoveAt(rowIndex);
             scan.FileTable.Rows[rowIndex].Delete();
             listView1.Items.Refresh();
@@ -193,7 +193,7 @@ namespace USB_Protector {
         }
         private void label1_MouseLeftButtonDown(object sender, MouseButtonEventArgs e) {
             try {
-                w.Stop();
+                watcher.Stop();
             } catch {
                 Close();
             } finally {
@@ -204,7 +204,7 @@ namespace USB_Protector {
         protected override void OnClosed(EventArgs e) {
             base.OnClosed(e);
             try {
-                w.Stop();
+                watcher.Stop();
             } catch {
             } finally {
                 MesageWind.Close();
