@@ -45,9 +45,7 @@ namespace USB_Protector {
 
                 q.EventClassName = "__InstanceCreationEvent";
 
-                q.WithinInterval = new
-
-                TimeSpan(0, 0, 3);
+                q.WithinInterval = new TimeSpan(0, 0, 3);
 
                 q.Condition = @"TargetInstance ISA 'Win32_USBControllerdevice'";
 
@@ -77,7 +75,7 @@ namespace USB_Protector {
                     ManagementObjectSearcher driveSearcher = new ManagementObjectSearcher("ASSOCIATORS OF {Win32_DiskPartition.DeviceID='" + partition["DeviceID"] + "'} WHERE AssocClass =Win32_LogicalDiskToPartition");
 
                     foreach (ManagementObject drive in driveSearcher.Get()) {
-                        DetectedDrive = drive["name"] + @"\".ToString();
+                        DetectedDrive = drive["name"] + @"\";
                         string foundDrive = DetectedDrive;
                         Dispatcher.Invoke(new Action(() => AutorunFinder(foundDrive)));
                     }
@@ -85,10 +83,9 @@ namespace USB_Protector {
             }
         }
         public void AutorunFinder(string DriveName) {
-            string Locator = (DriveName + "autorun.inf");
+            string Locator = DriveName + "autorun.inf";
             bool threat = false;
             if (File.Exists(Locator)) {
-                int counter = 0;
                 string line;
 
                 StreamReader file = new StreamReader(Locator);
@@ -99,7 +96,6 @@ namespace USB_Protector {
                         threat = TargetAction();
                         break;
                     }
-                    counter++;
                 }
                 file.Close();
             }
@@ -108,13 +104,13 @@ namespace USB_Protector {
             }
         }
         private bool TargetAction() {
-            if (analysis.VarifyTarget(Target) == true) {
+            if (analysis.VarifyTarget(Target)) {
                 listView1.ItemsSource = analysis.FileTable.DefaultView;
                 ButtonDelete.Visibility = System.Windows.Visibility.Hidden;
                 ButtonUnhide.Visibility = System.Windows.Visibility.Hidden;
                 int next = listView1.Items.Count;
                 MessageBox.Show("Threat Detected" + Target);
-                if (analysis.Kill(Target, next) == true) {
+                if (analysis.Kill(Target, next)) {
                     listView1.Items.Refresh();
                     MessageBox.Show("Threat Deleted");
                 }
@@ -127,8 +123,7 @@ namespace USB_Protector {
             System.IO.DriveInfo[] Drives = System.IO.DriveInfo.GetDrives();
             foreach (System.IO.DriveInfo Drive in Drives) {
                 if (Drive.DriveType == System.IO.DriveType.Removable) {
-                    string Dname = Drive.Name.ToString();
-                    AutorunFinder(Dname);
+                    AutorunFinder(Drive.Name);
                 }
             }
         }
